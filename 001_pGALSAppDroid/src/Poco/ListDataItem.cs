@@ -1,0 +1,23 @@
+namespace pGALS.App.Droid.Poco
+{
+    /// <summary>
+    /// Each new item takes the next value of the shared counter, starting at 0.
+    /// </summary>
+    public class ListDataItem
+    {
+        public long Id { get; set; }
+
+        public string Title { get; set; }
+
+        public string SubTitle { get; set; }
+
+        public static long DataHash = 0;
+
+        public ListDataItem(string heading, string subHeading)
+        {
+            Title = heading;
+            SubTitle = subHeading;
+            Id = DataHash++;
+        }
+    }
+}
