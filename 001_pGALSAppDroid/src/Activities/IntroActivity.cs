@@ -10,7 +10,7 @@ namespace pGALS.App.Droid.Activities
     /// NoHistory drops this screen from the back stack once the user leaves it, so Back from the
     /// dashboard does not return to the intro.
     /// </summary>
-    [Activity(Theme = "@style/Theme.pGALS", Label = "@string/Intro", NoHistory = true, ConfigurationChanges = Android.Content.PM.ConfigChanges.Orientation | Android.Content.PM.ConfigChanges.ScreenSize | Android.Content.PM.ConfigChanges.Keyboard | Android.Content.PM.ConfigChanges.KeyboardHidden | Android.Content.PM.ConfigChanges.ScreenLayout | Android.Content.PM.ConfigChanges.UiMode | Android.Content.PM.ConfigChanges.SmallestScreenSize)]
+    [Activity(Theme = "@style/Theme.pGALS", Label = "@string/Intro", MainLauncher = true, NoHistory = true, ConfigurationChanges = Android.Content.PM.ConfigChanges.Orientation | Android.Content.PM.ConfigChanges.ScreenSize | Android.Content.PM.ConfigChanges.Keyboard | Android.Content.PM.ConfigChanges.KeyboardHidden | Android.Content.PM.ConfigChanges.ScreenLayout | Android.Content.PM.ConfigChanges.UiMode | Android.Content.PM.ConfigChanges.SmallestScreenSize)]
     public class IntroActivity : AppCompatActivity
     {
         protected override void OnCreate(Bundle savedInstanceState)

@@ -125,7 +125,7 @@ namespace pGALS.App.Droid.Activities
                     StartActivity(typeof(NoteListActivity));
                     break;
                 case 3:
-                    StartActivity(typeof(PreferencesActivity));
+                    StartActivity(typeof(ReOrderListActivity));
                     break;
             }
 

@@ -55,7 +55,7 @@ namespace pGALS.App.Droid.Activities
 
             // Only reference documents are listed; tip sheets come from the same source under
             // another type.
-            var items = new ResourceData().Get.Where(o => o.Type == ResourceItemType.Resources).ToList();
+            var items = new ResourceData().Get.Where(o => o.Type == ResourceItemType.Resource).ToList();
             listView.Adapter = new ResourceListAdapter(this, items);
 
             listView.ItemClick += (sender, args) =>

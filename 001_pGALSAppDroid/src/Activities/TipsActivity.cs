@@ -56,7 +56,7 @@ namespace pGALS.App.Droid.Activities
 
             // Only tip sheets are listed; the same source also feeds the resources screen under
             // another type.
-            var items = new ResourceData().Get.Where(o => o.Type == ResourceItemType.TopTips).ToList();
+            var items = new ResourceData().Get.Where(o => o.Type == ResourceItemType.Tip).ToList();
             listView.Adapter = new ResourceListAdapter(this, items);
 
             listView.ItemClick += (sender, args) =>

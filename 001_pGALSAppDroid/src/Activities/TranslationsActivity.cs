@@ -42,7 +42,7 @@ namespace pGALS.App.Droid.Activities
 
             // Only PDF resources are listed; the same list backs both the adapter and the click
             // lookup.
-            var pdfData = new ResourceData().Get.Where(o => o.Type == ResourceItemType.PdfResource).ToList();
+            var pdfData = new ResourceData().Get.Where(o => o.Type == ResourceItemType.Translation).ToList();
             listView.Adapter = new ResourceListAdapter(this, pdfData);
 
             listView.ItemClick += (sender, args) =>

@@ -16,7 +16,7 @@ using System.Linq;
 namespace pGALS.App.Droid.Fragments
 {
     /// <summary>
-    /// Lists test results for one status: Planned shows rows with status 0, any other status shows
+    /// Lists test results for one status: Complete shows rows with status 0, any other status shows
     /// status 1.
     /// </summary>
     public class TestHistoryFragment : Android.Support.V4.App.Fragment
@@ -46,7 +46,7 @@ namespace pGALS.App.Droid.Fragments
             _adapter = new TestHistoryAdapter((AppCompatActivity)Activity, _items, _status);
             _listView.Adapter = _adapter;
 
-            if (_status == TestStatus.Completed)
+            if (_status == TestStatus.Complete)
             {
                 // Only completed results open a detail screen, and the adapter's row id is passed
                 // as the string extra "resultId".
@@ -73,7 +73,7 @@ namespace pGALS.App.Droid.Fragments
 
         public void SetContent()
         {
-            if (_status == TestStatus.Planned)
+            if (_status == TestStatus.Complete)
             {
                 _items = App.Current.Database.FindItems<TestResult>(o => (int)o.Status == 0).ToList();
             }
@@ -108,7 +108,7 @@ namespace pGALS.App.Droid.Fragments
                 _listView.Visibility = ViewStates.Gone;
                 _textView.Visibility = ViewStates.Visible;
 
-                if (_status == TestStatus.Planned)
+                if (_status == TestStatus.Complete)
                 {
                     _textView.Text = GetString(Resource.String.plans_nodata);
                 }
