@@ -317,6 +317,9 @@ namespace AndroidHost
                 case Button button:
                     lines.Add($"{pad}{label}({button.Text})");
                     return;
+                case TextView text when text.Text.Length == 0:
+                case ImageView image when image.Drawable == null:
+                    return;
                 case TextView text:
                     var links = (text.TextFormatted as Android.Text.SpannableString)?.Links ?? new List<string>();
                     lines.Add(pad + label + text.Text.Replace("\n", " ") + string.Concat(links.Select(l => $" <{l}>")));

@@ -32,9 +32,8 @@ namespace pGALS.App.Droid.Adapters
 
         public override long GetItemId(int position)
         {
-            // Ids are positions, so after a swap an id refers to whatever item now sits there, not
-            // to a particular step.
-            return position;
+            // Ids are step ids, so after a swap an id still refers to the same step.
+            return _items[position].Id;
         }
 
         public override View GetView(int position, View convertView, ViewGroup parent)

@@ -241,8 +241,8 @@ namespace pGALS.App.Shared.DAL.Concrete
         {
             lock (_locker)
             {
-                // SingleOrDefault throws if more than one row matches.
-                return _database.Table<T>().SingleOrDefault<T>(predicate);
+                // The first match when more than one row matches.
+                return _database.Table<T>().FirstOrDefault<T>(predicate);
             }
         }
 
