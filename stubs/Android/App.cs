@@ -40,7 +40,6 @@ namespace Android.App
     {
         public static Context Context { get; internal set; }
 
-        public Application() { }
         protected Application(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) { }
 
         public virtual void OnCreate() { }

@@ -38,8 +38,7 @@ namespace Android.Content
 
     public enum ActivityFlags
     {
-        GrantReadUriPermission = 1,
-        NewTask = 0x10000000
+        GrantReadUriPermission = 1
     }
 
     public class Intent : Java.Lang.Object

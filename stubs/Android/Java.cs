@@ -11,8 +11,6 @@ namespace Java.Lang
 {
     public class Object : IDisposable
     {
-        public Object() { }
-        public Object(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) { }
         public void Dispose() { Dispose(true); }
         protected virtual void Dispose(bool disposing) { }
     }
@@ -72,6 +70,5 @@ namespace Java.IO
     {
         public File(string path) { Path = path; }
         public string Path { get; }
-        public string AbsolutePath => System.IO.Path.GetFullPath(Path);
     }
 }

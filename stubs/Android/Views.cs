@@ -29,9 +29,7 @@ namespace Android.Views
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
         public View Parent { get; internal set; }
         public int PaddingLeft { get; private set; }
-        public int PaddingTop { get; private set; }
         public int PaddingRight { get; private set; }
-        public int PaddingBottom { get; private set; }
 
         public event EventHandler Click;
 
@@ -46,9 +44,7 @@ namespace Android.Views
         public void SetPadding(int left, int top, int right, int bottom)
         {
             PaddingLeft = left;
-            PaddingTop = top;
             PaddingRight = right;
-            PaddingBottom = bottom;
         }
 
         public void ClearFocus() { }
@@ -89,9 +85,7 @@ namespace Android.Views
 
         public class LayoutParams : Java.Lang.Object
         {
-            public LayoutParams(int width, int height) { Width = width; Height = height; }
-            public int Width { get; set; }
-            public int Height { get; set; }
+            public LayoutParams(int width, int height) { }
         }
 
         public class MarginLayoutParams : LayoutParams

@@ -154,7 +154,6 @@ namespace Android.Widget
         public class ItemLongClickEventArgs : ItemClickEventArgs
         {
             public ItemLongClickEventArgs(AdapterView parent, View view, int position, long id) : base(parent, view, position, id) { }
-            public bool Handled { get; set; }
         }
     }
 
