@@ -40,7 +40,7 @@ namespace pGALS.App.Droid.Activities
             linksView.FindViewById<TextView>(Resource.Id.StatusText).Text = GetString(Resource.String.UsefulLinks);
             listView.AddHeaderView(linksView);
 
-            // Only PDF resources are listed; the same list backs both the adapter and the click
+            // Only translations are listed; the same list backs both the adapter and the click
             // lookup.
             var pdfData = new ResourceData().Get.Where(o => o.Type == ResourceItemType.Translation).ToList();
             listView.Adapter = new ResourceListAdapter(this, pdfData);
