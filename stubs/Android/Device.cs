@@ -233,10 +233,14 @@ namespace AndroidHost
         }
 
         /// <summary>The first view on screen whose id name or text is the given one.</summary>
-        private View Find(string key) =>
-            Roots().SelectMany(Visible).FirstOrDefault(v => Name(v) == key)
-            ?? Roots().SelectMany(Visible).FirstOrDefault(v => v is TextView t && string.Equals(t.Text.Trim(), key, StringComparison.OrdinalIgnoreCase))
-            ?? throw new InvalidOperationException($"nothing on screen is '{key}'");
+        private View Find(string key)
+        {
+            // One pass lays the lists out once, so a found row is the one its list holds.
+            var views = Roots().SelectMany(Visible).ToList();
+            return views.FirstOrDefault(v => Name(v) == key)
+                ?? views.FirstOrDefault(v => v is TextView t && string.Equals(t.Text.Trim(), key, StringComparison.OrdinalIgnoreCase))
+                ?? throw new InvalidOperationException($"nothing on screen is '{key}'");
+        }
 
         private IEnumerable<View> Roots()
         {

@@ -60,7 +60,7 @@ namespace AndroidHost
             }
             var (type, name) = _names[id];
             var tag = type == "String" ? "string" : type == "Color" ? "color" : "dimen";
-            return _values.TryGetValue(tag + "/" + name, out var v) ? v : _values.Values.First(e => ((string)e.Attribute("name"))?.Replace('.', '_') == name);
+            return _values[tag + "/" + name];
         }
 
         internal static string GetString(int id) =>
