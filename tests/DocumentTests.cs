@@ -16,6 +16,7 @@ namespace pGALS.Tests
             var screen = Do("tap " + cell);
             Assert.Equal(count, Regex.Matches(screen, @"\] ResourceIcon").Count);
             Assert.Contains(header, screen);
+            Assert.Equal(screen, Do($"item {list} 0"));
             Assert.Matches(@$"pdf viewer: content://pgals\.app\.droid\.fileprovider/\w+/{Regex.Escape(file)} \(\d+ bytes\)", Do($"item {list} 3"));
         }
 

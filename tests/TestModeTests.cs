@@ -22,6 +22,14 @@ namespace pGALS.Tests
         }
 
         [Fact]
+        public void CancelStartsNoCountdown()
+        {
+            StartAtDashboard();
+            Do("tap Test Mode", "set minute 1", "dialog Cancel");
+            Assert.StartsWith("== TestModeActivity", Do("wait 1.5"));
+        }
+
+        [Fact]
         public void TimeRunningOutSavesIncompleteAndBackSavesNothing()
         {
             StartAtDashboard();

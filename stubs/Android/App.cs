@@ -236,12 +236,12 @@ namespace Android.App
                 _listener?.OnTimeSet(_timePicker, _timePicker.Hour, _timePicker.Minute);
         }
     }
-
-    public enum DialogButtonType { Positive = -1, Negative = -2 }
 }
 
 namespace Android.Content
 {
+    public enum DialogButtonType { Positive = -1, Negative = -2 }
+
     public interface IDialogInterfaceOnClickListener
     {
         void OnClick(IDialogInterface dialog, int which);

@@ -136,6 +136,10 @@ namespace Android.OS
 {
     public class Bundle : Java.Lang.Object
     {
+        private readonly Dictionary<string, int> _ints = new Dictionary<string, int>();
+
+        public void PutInt(string key, int value) => _ints[key] = value;
+        public int GetInt(string key) => _ints.TryGetValue(key, out var value) ? value : 0;
     }
 
     public class Vibrator : Java.Lang.Object

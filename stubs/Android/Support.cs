@@ -30,6 +30,7 @@ namespace Android.Support.V4.App
     {
         public FragmentActivity Activity { get; internal set; }
         public Android.Views.View View { get; internal set; }
+        public Bundle Arguments { get; set; }
 
         public virtual Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
         public virtual void OnResume() { }

@@ -32,18 +32,20 @@ namespace pGALS.App.Droid.Activities
         private RecyclerView _drawerList;
         private LinearLayout _drawerListContainer;
         private MyActionBarDrawerToggle _drawerToggle;
+        private EventHandler _appStoreNotFound;
 
 
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
 
-            // Subscribes on every OnCreate, so a recreated activity adds another handler to the
-            // shared instance.
-            AndroidPlaystoreAudit.Instance.AppStoreNotFound += (sender, e) =>
+            // Subscribes on every OnCreate and unsubscribes in OnDestroy, so a recreated activity
+            // leaves one handler on the shared instance.
+            _appStoreNotFound = (sender, e) =>
             {
                 Toast.MakeText(this, "Cannot find appstore", ToastLength.Long).Show();
             };
+            AndroidPlaystoreAudit.Instance.AppStoreNotFound += _appStoreNotFound;
 
 
             // Runs before the layout is set; it may show the rating prompt over this activity.
@@ -153,6 +155,12 @@ namespace pGALS.App.Droid.Activities
             base.OnConfigurationChanged(newConfig);
             // Passes configuration changes to the toggle so its icon and sizing stay correct.
             _drawerToggle.OnConfigurationChanged(newConfig);
+        }
+
+        protected override void OnDestroy()
+        {
+            AndroidPlaystoreAudit.Instance.AppStoreNotFound -= _appStoreNotFound;
+            base.OnDestroy();
         }
 
         internal class MyActionBarDrawerToggle : Android.Support.V7.App.ActionBarDrawerToggle

@@ -43,6 +43,9 @@ namespace pGALS.App.Droid.Activities
             _listView.Adapter = new NotesListAdapter(this, _items);
             _listView.ItemClick += (sender, args) =>
             {
+                // The header rows report id -1 and open nothing.
+                if (args.Id < 0)
+                    return;
                 var noteActivity = new Intent(this, typeof(NoteActivity));
                 // Passed as a string because NoteActivity reads it with GetStringExtra and parses
                 // it.

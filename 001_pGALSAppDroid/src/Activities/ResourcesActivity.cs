@@ -60,9 +60,11 @@ namespace pGALS.App.Droid.Activities
 
             listView.ItemClick += (sender, args) =>
             {
-                // The lookup relies on the adapter's row id being the item's Id; a header tap or
-                // an unmatched id makes First throw.
-                var item = items.First(o => o.Id == args.Id);
+                // The lookup relies on the adapter's row id being the item's Id; a header row
+                // matches no item and the tap does nothing.
+                var item = items.FirstOrDefault(o => o.Id == args.Id);
+                if (item == null)
+                    return;
                 
                 // The asset is copied out to app-specific external storage because another app's
                 // PDF viewer cannot read the APK's assets.

@@ -60,8 +60,7 @@ namespace pGALS.App.Droid.Activities
         }
 
         /// <summary>
-        /// The hour slot carries the minutes. Android's dialog calls this a second time after
-        /// CountdownPickerDialog's own call, so it just (re)starts the same countdown.
+        /// The hour slot carries the minutes; called once, when the dialog's OK is pressed.
         /// </summary>
         public void OnTimeSet(TimePicker view, int hourOfDay, int minute)
         {

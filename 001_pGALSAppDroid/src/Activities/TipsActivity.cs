@@ -62,8 +62,10 @@ namespace pGALS.App.Droid.Activities
             listView.ItemClick += (sender, args) =>
             {
                 // Matching on args.Id relies on the adapter returning each item's Id as the row
-                // id; a tap on a header row or an unknown id makes First throw.
-                var item = items.First(o => o.Id == args.Id);
+                // id; a tap on a header row matches no item and does nothing.
+                var item = items.FirstOrDefault(o => o.Id == args.Id);
+                if (item == null)
+                    return;
 
                 // Copying the asset out to app-specific external storage is needed because a PDF
                 // viewer in another app cannot read from the APK's assets.

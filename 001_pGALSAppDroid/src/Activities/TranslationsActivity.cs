@@ -47,8 +47,11 @@ namespace pGALS.App.Droid.Activities
 
             listView.ItemClick += (sender, args) =>
             {
-                // Matches on the row id, which ResourceListAdapter takes from ResourceItem.Id.
-                var translationPdf = pdfData.First(o => o.Id == args.Id);
+                // Matches on the row id, which ResourceListAdapter takes from ResourceItem.Id; a
+                // header row matches none and the tap does nothing.
+                var translationPdf = pdfData.FirstOrDefault(o => o.Id == args.Id);
+                if (translationPdf == null)
+                    return;
                 // Copied out of the packaged assets into the app's external files folder, because
                 // an external viewer cannot read assets; a null result skips opening.
                 var file = AssetHelper.CopyAssetToFolder(this, "Translations/" + translationPdf.FileName, GetExternalFilesDir(null).Path);

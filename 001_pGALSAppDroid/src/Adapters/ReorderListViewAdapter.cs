@@ -50,21 +50,22 @@ namespace pGALS.App.Droid.Adapters
         {
             // Stops the timer so each burst of moves saves only once.
             _saveTimer.Stop();
-            // Starts at 1, so the intro item at index 0 keeps its stored Order; each other step's
-            // Order becomes its list index.
-            for(int i = 1; i<_items.Count; i++)
-            {
-                _items[i].Order = i;
-            }
-            foreach(StepItem item in _items)
-            {
-                // Items with a negative Id are never written to the database.
-                if (item.Id > -1)
-                    App.Current.Database.SaveItem(item);
-            }
-            // Elapsed runs off the UI thread, so the toast is posted back to it.
+            // Elapsed runs off the UI thread, so the save and the toast are posted back to it,
+            // where Swap changes the list.
             _context.RunOnUiThread(() =>
             {
+                // Starts at 1, so the intro item at index 0 keeps its stored Order; each other
+                // step's Order becomes its list index.
+                for(int i = 1; i<_items.Count; i++)
+                {
+                    _items[i].Order = i;
+                }
+                foreach(StepItem item in _items)
+                {
+                    // Items with a negative Id are never written to the database.
+                    if (item.Id > -1)
+                        App.Current.Database.SaveItem(item);
+                }
                 Toast.MakeText(Application.Context,Resource.String.order_save_success,ToastLength.Short).Show();
             });
         }
@@ -85,11 +86,14 @@ namespace pGALS.App.Droid.Adapters
                 view = _context.LayoutInflater.Inflate(Resource.Layout.ReorderStepItem, null);
 
             }
-            // The intro row reuses the step layout, hiding the drag handle and category and
-            // showing the step number instead.
+            // The intro row reuses the step layout, hiding the drag handle, category, image and
+            // step texts and showing the step number instead.
             if (position == 0)
             {
                 view.FindViewById(Resource.Id.tvStepNumber).Visibility = ViewStates.Visible;
+                view.FindViewById(Resource.Id.ivImage).Visibility = ViewStates.Gone;
+                view.FindViewById<TextView>(Resource.Id.tvTitle).Text = "";
+                view.FindViewById<TextView>(Resource.Id.tvContent).Text = "";
                 
                 view.FindViewById<TextView>(Resource.Id.IntroStepTitle).Text = _context.GetString(Resource.String.intro_step_title);
                 view.FindViewById<TextView>(Resource.Id.IntroStepText).Text = _context.GetString(Resource.String.intro_step_text);
@@ -119,6 +123,8 @@ namespace pGALS.App.Droid.Adapters
                 // Recycled views may come from the intro row, so every field it changes is reset
                 // here.
                 view.FindViewById(Resource.Id.tvStepNumber).Visibility = ViewStates.Gone;
+                view.FindViewById<TextView>(Resource.Id.IntroStepTitle).Text = "";
+                view.FindViewById<TextView>(Resource.Id.IntroStepText).Text = "";
             }
             return view;
         }

@@ -31,10 +31,15 @@ namespace pGALS.App.Droid.Adapters
             var item = _items[position];
             var view = convertView ?? _context.LayoutInflater.Inflate(Resource.Layout.resource_list_row, null);
             var resourceIcon = view.FindViewById<ImageView>(Resource.Id.ResourceIcon);
-            // Only video items have their icon set here.
+            // Video items get the video icon and others the PDF one, as a recycled row may hold
+            // either.
             if (item.FileType == ResourceFileType.Video)
             {
                 resourceIcon.SetImageDrawable(ContextCompat.GetDrawable(_context, Resource.Mipmap.Icon_2));
+            }
+            else
+            {
+                resourceIcon.SetImageDrawable(ContextCompat.GetDrawable(_context, Resource.Drawable.ic_pdf));
             }
             view.FindViewById<TextView>(Resource.Id.ItemName).Text = item.ItemName;
             // Every row gets the same category label, whatever the item.

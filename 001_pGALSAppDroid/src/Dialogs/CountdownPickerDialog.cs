@@ -28,14 +28,15 @@ namespace pGALS.App.Droid.Dialogs
 
         public override void OnClick(IDialogInterface dialog, int which)
         {
-            // _timePicker is only set once the dialog is attached to a window; until then only the
-            // base dialog handles the click.
-            if (_callback != null && _timePicker != null)
+            // _timePicker is only set once the dialog is attached to a window; until then, and for
+            // Cancel, only the base dialog handles the click.
+            if (which == (int)DialogButtonType.Positive && _callback != null && _timePicker != null)
             {
                 _timePicker.ClearFocus();
                 // Focus is cleared first so a value still being typed into a wheel is committed;
-                // the hour slot carries the minutes.
+                // the hour slot carries the minutes. The base dialog would call the listener again.
                 _callback.OnTimeSet(_timePicker, _timePicker.Hour, _timePicker.Minute);
+                return;
             }
 
             base.OnClick(dialog, which);

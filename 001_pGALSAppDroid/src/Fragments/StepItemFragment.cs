@@ -21,10 +21,20 @@ namespace pGALS.App.Droid.Fragments
     {
         private LayoutInflater _inflater;
         private ViewGroup _container;
-        private readonly StepItem _stepItem;
+        private StepItem _stepItem;
+
+        /// <summary>
+        /// Android recreates the fragment through this constructor, with its Arguments.
+        /// </summary>
+        public StepItemFragment()
+        {
+        }
+
         public StepItemFragment(StepItem stepItem)
         {
             _stepItem = stepItem;
+            Arguments = new Bundle();
+            Arguments.PutInt("stepId", stepItem.Id);
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
@@ -33,6 +43,8 @@ namespace pGALS.App.Droid.Fragments
             // params.
             _inflater = inflater;
             _container = container;
+            // A recreated fragment has only the step's id.
+            _stepItem = _stepItem ?? App.Current.Database.GetItem<StepItem>(Arguments.GetInt("stepId"));
             return SetView(_stepItem);
         }
 

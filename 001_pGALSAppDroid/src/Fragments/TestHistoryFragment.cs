@@ -25,7 +25,15 @@ namespace pGALS.App.Droid.Fragments
         private TestHistoryAdapter _adapter;
         private ListView _listView;
         private TextView _textView;
-        private readonly TestStatus _status;
+        private TestStatus _status;
+
+        /// <summary>
+        /// Android recreates the fragment through this constructor, with its Arguments.
+        /// </summary>
+        public TestHistoryFragment()
+        {
+        }
+
         /// <summary>
         /// Items are loaded here, before any view exists, so _items is set before OnCreateView
         /// builds the adapter.
@@ -33,11 +41,19 @@ namespace pGALS.App.Droid.Fragments
         public TestHistoryFragment(TestStatus status)
         {
             _status = status;
+            Arguments = new Bundle();
+            Arguments.PutInt("status", (int)status);
             SetContent();
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
+            // A recreated fragment has only its status, and no items yet.
+            if (_items == null)
+            {
+                _status = (TestStatus)Arguments.GetInt("status");
+                SetContent();
+            }
             var view = inflater.Inflate(Resource.Layout.fragment_testhistory, container, false);
 
             _listView = view.FindViewById<ListView>(Resource.Id.listView);
