@@ -66,5 +66,14 @@ namespace pGALS.Tests
             Assert.Equal(1, conn.Find<StepItem>(1).Order);
             Assert.Equal(new[] { "1.5.0.0", "1.6.1.6" }, conn.Table<AppInfo>().ToList().Select(a => a.AppVersion));
         }
+
+        [Fact]
+        public void DisposingOneDatabaseObjectLeavesOthersWorking()
+        {
+            using var conn = Open();
+            new DatabaseObject(new SQLiteConnection(Path.Combine(DataDir, "other.db3"), true)).Dispose();
+            new DatabaseObject(conn, true);
+            AssertSeeded(conn);
+        }
     }
 }

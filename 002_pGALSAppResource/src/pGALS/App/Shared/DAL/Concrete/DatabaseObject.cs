@@ -21,7 +21,7 @@ namespace pGALS.App.Shared.DAL.Concrete
         /// <summary>
         /// Lock Object
         /// </summary>
-        private static object _locker = new object();
+        private static readonly object _locker = new object();
         /// <summary>
         /// SQLiteConnection Object
         /// </summary>
@@ -221,7 +221,8 @@ namespace pGALS.App.Shared.DAL.Concrete
         {
             lock (_locker)
             {
-                return _database.Table<T>().Where(predicate);
+                // ToList runs the query while the lock is still held; no predicate gives every row.
+                return (predicate == null ? _database.Table<T>() : _database.Table<T>().Where(predicate)).ToList();
             }
         }
 
@@ -241,8 +242,8 @@ namespace pGALS.App.Shared.DAL.Concrete
         {
             lock (_locker)
             {
-                // The first match when more than one row matches.
-                return _database.Table<T>().FirstOrDefault<T>(predicate);
+                // The first match when more than one row matches; no predicate gives the first row.
+                return predicate == null ? _database.Table<T>().FirstOrDefault() : _database.Table<T>().FirstOrDefault<T>(predicate);
             }
         }
 
@@ -329,7 +330,9 @@ namespace pGALS.App.Shared.DAL.Concrete
                 }
                 else
                 {
-                    return _database.Insert(item);
+                    // Insert sets the new auto-increment Id on the item.
+                    _database.Insert(item);
+                    return item.Id;
                 }
             }
         }
@@ -350,7 +353,8 @@ namespace pGALS.App.Shared.DAL.Concrete
         {
             lock (_locker)
             {
-                return _database.Insert(item);
+                _database.Insert(item);
+                return item.Id;
             }
         }
 
@@ -399,7 +403,6 @@ namespace pGALS.App.Shared.DAL.Concrete
                 }
 
                 _database = null;
-                _locker = null;
             }
 
             _disposed = true;
