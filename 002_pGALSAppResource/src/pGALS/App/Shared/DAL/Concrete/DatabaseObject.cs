@@ -78,21 +78,21 @@ namespace pGALS.App.Shared.DAL.Concrete
                     {
                         // Version.Parse throws if the stored or current version string is not a
                         // valid version, so initialisation stops here.
-                        Version _current = Version.Parse(appInfo.AppVersion);
-                        Version _new = Version.Parse(global::Version.Plugin.CrossVersion.Current.Version);
+                        Version storedVersion = Version.Parse(appInfo.AppVersion);
+                        Version currentVersion = Version.Parse(global::Version.Plugin.CrossVersion.Current.Version);
 
 
                         // Upgrade handling runs only when the running version is strictly newer
                         // than the last recorded one; an equal or older version leaves every table
                         // as it is. The new AppInfo row is saved first, so the next start compares
                         // against this version.
-                        if (_new > _current)
+                        if (currentVersion > storedVersion)
                         {
                             this.SaveItem(new AppInfo() { AppVersion = global::Version.Plugin.CrossVersion.Current.Version, InstallDate = DateTime.UtcNow });
 
 
                             // drop tables Step & ResourceItem
-                            if (_new == new Version(1, 6, 1, 6))
+                            if (currentVersion == new Version(1, 6, 1, 6))
                             {
                                 if (DatabaseHelper.TableExists<StepItemSubContent>(_database))
                                     _database.DropTable<StepItemSubContent>();
@@ -126,14 +126,14 @@ namespace pGALS.App.Shared.DAL.Concrete
                         _database.CreateTable<StepItemSubContent>();
 
                     List<StepItem> steps = new StepItemData().Get;
-                    foreach (var _ in steps)
+                    foreach (var step in steps)
                     {
                         // The step is inserted before its contents because each content row takes
-                        // _.Id as its StepId.
-                        this.InsertItem(_);
-                        foreach (var cont in _.Contents)
+                        // step.Id as its StepId.
+                        this.InsertItem(step);
+                        foreach (var cont in step.Contents)
                         {
-                            cont.StepId = _.Id;
+                            cont.StepId = step.Id;
                             this.SaveItem(cont);
                             foreach (var subCont in cont.Content)
                             {
@@ -150,9 +150,9 @@ namespace pGALS.App.Shared.DAL.Concrete
                 {
                     _database.CreateTable<ResourceItem>();
                     List<ResourceItem> resources = new ResourceData().Get;
-                    foreach (var _ in resources)
+                    foreach (var resource in resources)
                     {
-                        this.InsertItem(_);
+                        this.InsertItem(resource);
                     }
                 }
                 else
@@ -160,15 +160,15 @@ namespace pGALS.App.Shared.DAL.Concrete
                     // For an existing table, each seed resource is matched by Id. Missing rows are
                     // inserted and present rows are overwritten. Rows not in the seed list stay.
                     List<ResourceItem> resources = new ResourceData().Get;
-                    foreach (var _ in resources)
+                    foreach (var resource in resources)
                     {
-                        if (this.GetItem<ResourceItem>(_.Id) == null)
+                        if (this.GetItem<ResourceItem>(resource.Id) == null)
                         {
-                            this.InsertItem(_);
+                            this.InsertItem(resource);
                         }
                         else
                         {
-                            this.SaveItem(_);
+                            this.SaveItem(resource);
                         }
                     }
                 }
@@ -180,9 +180,9 @@ namespace pGALS.App.Shared.DAL.Concrete
                 {
                     _database.CreateTable<TestItem>();
                     List<TestItem> tests = new TestData().Get;
-                    foreach (var _ in tests)
+                    foreach (var test in tests)
                     {
-                        this.InsertItem(_);
+                        this.InsertItem(test);
                     }
                 }
 
@@ -261,8 +261,7 @@ namespace pGALS.App.Shared.DAL.Concrete
             lock (_locker)
             {
                 // ToList runs the query while the lock is still held.
-                IEnumerable<T> _result = _database.Table<T>().Select(i => i).ToList();
-                return _result;
+                return _database.Table<T>().ToList();
             }
         }
 
