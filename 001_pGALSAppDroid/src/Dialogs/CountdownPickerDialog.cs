@@ -58,7 +58,7 @@ namespace pGALS.App.Droid.Dialogs
 
                 var maxValue = 60;
 
-                var hourNumberPicker = ((View)_timePicker).FindViewById<NumberPicker>(hourField.GetInt(null));
+                var hourNumberPicker = _timePicker.FindViewById<NumberPicker>(hourField.GetInt(null));
 
                 hourNumberPicker.MinValue = 0;
                 hourNumberPicker.MaxValue = maxValue;

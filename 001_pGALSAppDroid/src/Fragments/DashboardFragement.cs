@@ -45,17 +45,17 @@ namespace pGALS.App.Droid.Fragments
                 // The back button's empty handler just lets the dialog close.
                 builder.SetTitle(Resource.String.comingsoon_internet_title)
                         .SetMessage(Resource.String.comingsoon_internet_heading)
-                        .SetPositiveButton(Resource.String.comingsoon_internet_leave, (System.EventHandler<DialogClickEventArgs>)((o, e) =>
+                        .SetPositiveButton(Resource.String.comingsoon_internet_leave, (o, e) =>
                         {
                             // Hands the address to whichever app handles ActionView; StartActivity
                             // throws if no app does.
                             var uri = Android.Net.Uri.Parse(Settings.PelnonoWebsite);
                             var intent = new Intent(Intent.ActionView, uri);
                             StartActivity(intent);
-                        }))
-                        .SetNegativeButton(Resource.String.comingsoon_internet_back, (System.EventHandler<DialogClickEventArgs>)((o, e) =>
+                        })
+                        .SetNegativeButton(Resource.String.comingsoon_internet_back, (o, e) =>
                         {
-                        }))
+                        })
                         .Create().Show();
             };
 

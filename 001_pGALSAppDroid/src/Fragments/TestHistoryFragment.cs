@@ -16,8 +16,8 @@ using System.Linq;
 namespace pGALS.App.Droid.Fragments
 {
     /// <summary>
-    /// Lists test results for one status: Complete shows rows with status 0, any other status shows
-    /// status 1.
+    /// Lists test results for one status: Complete shows complete results, any other status shows
+    /// incomplete ones.
     /// </summary>
     public class TestHistoryFragment : Android.Support.V4.App.Fragment
     {
@@ -91,11 +91,11 @@ namespace pGALS.App.Droid.Fragments
         {
             if (_status == TestStatus.Complete)
             {
-                _items = App.Current.Database.FindItems<TestResult>(o => (int)o.Status == 0).ToList();
+                _items = App.Current.Database.FindItems<TestResult>(o => o.Status == TestStatus.Complete).ToList();
             }
             else
             {
-                _items = App.Current.Database.FindItems<TestResult>(o => (int)o.Status == 1).ToList();
+                _items = App.Current.Database.FindItems<TestResult>(o => o.Status == TestStatus.Incomplete).ToList();
             }
 
             // Before OnCreateView there is no adapter or list view, so only the data is refreshed.
