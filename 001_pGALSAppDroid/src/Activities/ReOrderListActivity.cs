@@ -31,8 +31,8 @@ namespace pGALS.App.Droid.Activities
             // This Id -1 placeholder exists only in the adapter's list and moves every real step
             // down by one position.
             data.Insert(0, new StepItem { Id = -1 });
-            var timeAdapter = new ReorderListViewAdapter(this, data); ;
-            reOrderListView.Adapter = timeAdapter;
+            var adapter = new ReorderListViewAdapter(this, data);
+            reOrderListView.Adapter = adapter;
             reOrderListView.ChoiceMode = ChoiceMode.Single;
             reOrderListView.ReorderRectangleColor = Color.Transparent;
             reOrderListView.FastScrollEnabled = true;

@@ -74,20 +74,20 @@ namespace pGALS.App.Droid.Activities
                 {
                     Intent intent = new Intent(Intent.ActionView);
                     intent.SetFlags(ActivityFlags.GrantReadUriPermission);
-                    Java.IO.File file2 = new Java.IO.File(filePath);
+                    Java.IO.File file = new Java.IO.File(filePath);
                     // The authority has to match the manifest's FileProvider entry, otherwise this
                     // throws before the try block.
-                    Android.Net.Uri uri = FileProvider.GetUriForFile(this, PackageName + ".fileprovider", file2);
+                    Android.Net.Uri uri = FileProvider.GetUriForFile(this, PackageName + ".fileprovider", file);
                     intent.SetDataAndType(uri, "application/pdf");
                     try
                     {
                         StartActivity(intent);
                     }
-                    catch (ActivityNotFoundException ex)
+                    catch (ActivityNotFoundException)
                     {
                         Toast.MakeText(this, "No application found on device to open this file", ToastLength.Short).Show();
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         Toast.MakeText(this, "Error: Unable to open file", ToastLength.Short).Show();
                     }

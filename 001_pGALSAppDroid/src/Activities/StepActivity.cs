@@ -51,12 +51,12 @@ namespace pGALS.App.Droid.Activities
 
 			// The pager position is the step's index within its category, in the order FindItems
 			// returns.
-			_currentItem = _items.ToList().IndexOf(_items.First(o => o.Id == dataItem.Id));
+			_currentItem = _items.IndexOf(_items.First(o => o.Id == dataItem.Id));
 			_pages = new List<StepItemFragment>();
 
-			foreach (StepItem dataFormItem in _items)
+			foreach (StepItem stepItem in _items)
 			{
-				_pages.Add(new StepItemFragment(dataFormItem));
+				_pages.Add(new StepItemFragment(stepItem));
 			}
 
 			LayoutHelper.SetToolbar(this, dataItem.Title,
@@ -65,9 +65,9 @@ namespace pGALS.App.Droid.Activities
 			_viewPager.Adapter = new StepItemAdapter(SupportFragmentManager, _pages);
 			_viewPager.PageSelected += (sender, args) =>
 			{
-				StepItem dataFormItem = _items[args.Position];
+				StepItem stepItem = _items[args.Position];
 				_currentItem = args.Position;
-				LayoutHelper.SetToolbar(this, dataFormItem.Title,
+				LayoutHelper.SetToolbar(this, stepItem.Title,
 					ContextCompat.GetColor(this, Resource.Color.Colorpink_AdaptiveColorDark), true);
 				SetPageIndicators(_viewPager.CurrentItem);
 			};
@@ -91,8 +91,8 @@ namespace pGALS.App.Droid.Activities
 			base.OnResume();
 			if (loaded)
 			{
-				StepItem dataFormItem = App.Current.Database.GetItem<StepItem>(_items[_currentItem].Id);
-				_pages[_currentItem] = new StepItemFragment(dataFormItem);
+				StepItem stepItem = App.Current.Database.GetItem<StepItem>(_items[_currentItem].Id);
+				_pages[_currentItem] = new StepItemFragment(stepItem);
 				// A fresh adapter makes the pager rebuild its pages so the replaced fragment is
 				// shown, then the position is restored.
 				_viewPager.Adapter = new StepItemAdapter(SupportFragmentManager, _pages);

@@ -77,20 +77,20 @@ namespace pGALS.App.Droid.Activities
                     // The read grant is what lets the viewer open the content URI; without it the
                     // viewer is refused access to the file.
                     intent.SetFlags(ActivityFlags.GrantReadUriPermission);
-                    Java.IO.File file2 = new Java.IO.File(filePath);
+                    Java.IO.File file = new Java.IO.File(filePath);
                     // The authority must match the FileProvider declared in the manifest, or
                     // GetUriForFile throws outside the try block.
-                    Android.Net.Uri uri = FileProvider.GetUriForFile(this, PackageName + ".fileprovider", file2);
+                    Android.Net.Uri uri = FileProvider.GetUriForFile(this, PackageName + ".fileprovider", file);
                     intent.SetDataAndType(uri, "application/pdf");
                     try
                     {
                         StartActivity(intent);
                     }
-                    catch (ActivityNotFoundException ex)
+                    catch (ActivityNotFoundException)
                     {
                         Toast.MakeText(this, "No application found on device to open this file", ToastLength.Short).Show();
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         Toast.MakeText(this, "Error: Unable to open file", ToastLength.Short).Show();
                     }

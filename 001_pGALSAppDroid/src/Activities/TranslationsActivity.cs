@@ -70,11 +70,11 @@ namespace pGALS.App.Droid.Activities
                     {
                         StartActivity(intent);
                     }
-                    catch (ActivityNotFoundException e)
+                    catch (ActivityNotFoundException)
                     {
                         Toast.MakeText(this, "No application found on device to open this file", ToastLength.Short).Show();
                     }
-                    catch (System.Exception ex)
+                    catch (System.Exception)
                     {
                         Toast.MakeText(this, "Error: Unable to open file", ToastLength.Short).Show();
                     }

@@ -116,15 +116,15 @@ namespace pGALS.App.Droid.Fragments
             }
 
             // Notes
-            var noteTitle = App.Current.Database.FindItem<Note>(o => o.StepId == _stepItem.Id);
+            var note = App.Current.Database.FindItem<Note>(o => o.StepId == _stepItem.Id);
             // The note found for this step is shown only when it has a title; its content may be
             // empty.
-            if (noteTitle != null && !string.IsNullOrEmpty(noteTitle.Title))
+            if (note != null && !string.IsNullOrEmpty(note.Title))
             {
                 var textView = (TextView)_inflater.Inflate(Resource.Layout.item_step_heading, _container, false);
                 var textViewContent = (TextView)_inflater.Inflate(Resource.Layout.item_step_content, _container, false);
-                textView.Text = noteTitle.Title;
-                textViewContent.Text = noteTitle.Content;
+                textView.Text = note.Title;
+                textViewContent.Text = note.Content;
                 stepContainer.AddView(textView);
                 stepContainer.AddView(textViewContent);
             }

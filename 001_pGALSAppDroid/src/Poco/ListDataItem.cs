@@ -11,13 +11,13 @@ namespace pGALS.App.Droid.Poco
 
         public string SubTitle { get; set; }
 
-        public static long DataHash = 0;
+        public static long NextId = 0;
 
         public ListDataItem(string heading, string subHeading)
         {
             Title = heading;
             SubTitle = subHeading;
-            Id = DataHash++;
+            Id = NextId++;
         }
     }
 }
