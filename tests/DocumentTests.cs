@@ -3,7 +3,7 @@ using Xunit;
 
 namespace pGALS.Tests
 {
-    /// <summary>Issue 5: the document lists, and a tap that opens the PDF in the viewer.</summary>
+    /// <summary>The document lists, and a tap that opens the PDF in the viewer.</summary>
     public class DocumentTests : DeviceTest
     {
         [Theory]

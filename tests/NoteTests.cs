@@ -2,7 +2,7 @@ using Xunit;
 
 namespace pGALS.Tests
 {
-    /// <summary>Issue 4: the notes list, new, edit, delete, and an empty title refused.</summary>
+    /// <summary>The notes list, new, edit, delete, and an empty title refused.</summary>
     public class NoteTests : DeviceTest
     {
         private string OpenNotes()

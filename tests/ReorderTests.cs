@@ -4,7 +4,7 @@ using Xunit;
 
 namespace pGALS.Tests
 {
-    /// <summary>Issue 7: the information screen, dragging steps, the saved order, a tap opens the step.</summary>
+    /// <summary>The information screen, dragging steps, the saved order, a tap opens the step.</summary>
     public class ReorderTests : DeviceTest
     {
         private string OpenReorder()

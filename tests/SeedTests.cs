@@ -7,7 +7,7 @@ using Xunit;
 
 namespace pGALS.Tests
 {
-    /// <summary>Issue 2: opening the database seeds it once, and again after an upgrade.</summary>
+    /// <summary>Opening the database seeds it once, and again after an upgrade.</summary>
     public class SeedTests : DeviceTest
     {
         private SQLiteConnection Open()

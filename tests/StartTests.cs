@@ -3,7 +3,7 @@ using Xunit;
 
 namespace pGALS.Tests
 {
-    /// <summary>Issue 2: start, dashboard, drawer, website, About and the rating prompt.</summary>
+    /// <summary>Start, dashboard, drawer, website, About and the rating prompt.</summary>
     public class StartTests : DeviceTest
     {
         [Fact]

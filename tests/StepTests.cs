@@ -4,7 +4,7 @@ using Xunit;
 
 namespace pGALS.Tests
 {
-    /// <summary>Issue 3: the step list, a step's pages, and notes on the shown step.</summary>
+    /// <summary>The step list, a step's pages, and notes on the shown step.</summary>
     public class StepTests : DeviceTest
     {
         private void OpenStepList()

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace pGALS.Tests
 {
-    /// <summary>Issue 6: the timed checklist, its saved result, the history's tabs and a result's detail.</summary>
+    /// <summary>The timed checklist, its saved result, the history's tabs and a result's detail.</summary>
     public class TestModeTests : DeviceTest
     {
         [Fact]
